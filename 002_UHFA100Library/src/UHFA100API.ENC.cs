@@ -96,10 +96,9 @@ namespace UHFA100Library
                     response = last_rx_packet;
                     break;
                 }
-                // This return skips the request_send reset, so later unsolicited packets are not
-                // parsed until another request clears it.
-                if (timeout++ > 1000) return null; // let calling method know it has error (maybe time out due to device disconnection)
+                if (timeout++ > 1000) break; // let calling method know it has error (maybe time out due to device disconnection)
             }
+            request_send = false;
             if (response.Contains(">E")) return null; // error response
 
             // OK. received response, then parse out version
@@ -184,8 +183,9 @@ namespace UHFA100Library
                     response = last_rx_packet;
                     break;
                 }
-                if (timeout++ > 1000) return null;
+                if (timeout++ > 1000) break;
             }
+            request_send = false;
             if (response.Contains(">E")) return null; // error response
 
             if (response.Contains("<b"))
@@ -300,8 +300,9 @@ namespace UHFA100Library
                     response = last_rx_packet;
                     break;
                 }
-                if (timeout++ > 1000) return null;
+                if (timeout++ > 1000) break;
             }
+            request_send = false;
             if (response.Contains(">E")) return null; // error response
 
             if (response.Contains("<s"))
@@ -418,8 +419,9 @@ namespace UHFA100Library
                     response = last_rx_packet;
                     break;
                 }
-                if (timeout++ > 1000) return null;
+                if (timeout++ > 1000) break;
             }
+            request_send = false;
             if (response.Contains(">E")) return null; // error response
 
             if (response.Contains("<c"))
@@ -527,8 +529,9 @@ namespace UHFA100Library
                     response = last_rx_packet;
                     break;
                 }
-                if (timeout++ > 1000) return null;
+                if (timeout++ > 1000) break;
             }
+            request_send = false;
             if (response.Contains(">E")) return null; // error response
 
             if (response.Contains("<z"))
@@ -615,8 +618,9 @@ namespace UHFA100Library
                     response = last_rx_packet;
                     break;
                 }
-                if (timeout++ > 1000) return null;
+                if (timeout++ > 1000) break;
             }
+            request_send = false;
             if (response.Contains(">E")) return null; // error response
 
             if (response.Contains("<m"))

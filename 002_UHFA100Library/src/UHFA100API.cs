@@ -389,6 +389,9 @@ namespace UHFA100Library
                         // IsOpen still reports false.
                         port.DataReceived += new SerialDataReceivedEventHandler(port_DataReceived);
                         connection_online = result = true;
+                        // Mono's SerialPort never raises DataReceived, so the port is polled while connected.
+                        if (Type.GetType("Mono.Runtime") != null)
+                            new Thread(() => { while (port.IsOpen && connection_online) { port_DataReceived(port, null); Thread.Sleep(10); } }) { IsBackground = true }.Start();
                         timer_one_sec.Start();
                     }
                 }
