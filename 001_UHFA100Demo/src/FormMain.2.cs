@@ -5,7 +5,7 @@ namespace UHFA100_Demo
     using System.Threading;
     using Microsoft.Office.Interop.Excel;
     using UHFA100Library;
-    using UHFA100Library.UHFA100API;
+    using static UHFA100Library.UHFA100API;
     using System.IO.Compression;
     using System.CodeDom.Compiler;
     using System.Security.Cryptography;
@@ -27,7 +27,7 @@ namespace UHFA100_Demo
             {
                 switch (parameterType)
                 {
-                    case A100StatusParameter.PowerLow:
+                    case A100StatusParameter.BatteryWarning:
                         MessageBox.Show("Please charge the battery.!!", "Warning",
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
                         break;
@@ -597,7 +597,7 @@ namespace UHFA100_Demo
             A100.ClearSearchTargetList();
 
             // UHF Library Setting //
-            A100.SetA100Mode(A100Mode.TAG);
+            A100.SetA100Mode(A100Mode.RFID);
             for (int i = 0; i < obj.Length; i++)
             {
                 int count = Convert.ToInt16(obj[i][1].ToString()) + 1;
@@ -641,7 +641,7 @@ namespace UHFA100_Demo
                     String[] array = new String[dsmListView_ivt.Columns.Count];
                     array[0] = string.Format("{0:00000}", dsmListView_ivt.Items.Count + 1);
                     array[1] = "R";
-                    if (A100.GetInventoryMode().Equals(InventoryMode.EPC))
+                    if (A100.GetInventoryMode().Equals(InventoryMode.INVENTORY_WITHMEMORY))
                     {
                         array[2] = datas[0];
                         array[3] = datas[1];
@@ -704,7 +704,7 @@ namespace UHFA100_Demo
         private void checkBox_rawdata_CheckedChanged(object sender, EventArgs e)
         {
             A100.LogWrite = checkBox_rawdata.Checked;
-            this.WinConsole.Visible = checkBox_rawdata.Checked;
+            WinConsole.Visible = checkBox_rawdata.Checked;
 
             UHFA100_Demo.Properties.Settings.Default.ConsoleEnable = checkBox_rawdata.Checked;
             UHFA100_Demo.Properties.Settings.Default.Save();
@@ -766,13 +766,13 @@ namespace UHFA100_Demo
         private void radioButton_ac_multi_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton_ac_multi.Checked)
-                A100.SetContinuous(ContinuousMode.ON);
+                A100.SetContinuous(ContinuousMode.CONTINUOUS);
         }
 
         private void radioButton_ac_single_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton_ac_single.Checked)
-                A100.SetContinuous(ContinuousMode.OFF);
+                A100.SetContinuous(ContinuousMode.SINGLE);
         }
 
         private void button_inventory_start_Click(object sender, EventArgs e)
@@ -931,21 +931,21 @@ namespace UHFA100_Demo
         {
             RadioButton button = (RadioButton)sender;
             if (button.Checked)
-                A100.SetLCDControlMode(LCDControlMode.AUTOMATIC);
+                A100.SetLCDControlMode(LCDControlMode.A100);
         }
 
         private void radioButton_lcd_host_count_CheckedChanged(object sender, EventArgs e)
         {
             RadioButton button = (RadioButton)sender;
             if (button.Checked)
-                A100.SetLCDControlMode(LCDControlMode.HOST_CONTROL_COUNT);
+                A100.SetLCDControlMode(LCDControlMode.HOST_COUNT);
         }
 
         private void radioButton_lcd_host_text_CheckedChanged(object sender, EventArgs e)
         {
             RadioButton button = (RadioButton)sender;
             if (button.Checked)
-                A100.SetLCDControlMode(LCDControlMode.HOST_CONTROL_TEXT);
+                A100.SetLCDControlMode(LCDControlMode.HOST_TEXT);
         }
 
         private void button_set_lcd_count_Click(object sender, EventArgs e)

@@ -175,15 +175,15 @@ namespace UHFA100_Demo
 
         private void tbcFunctions_KeyDown(object sender, KeyEventArgs e)
         {
-            // Ctrl+Shift+F12 toggles the serial number tab, which is only added when exactly three
-            // tabs are shown and only removed when exactly four are shown.
+            // Ctrl+Shift+F12 toggles the serial number tab, which is only added when exactly five
+            // tabs are shown and only removed when exactly six are shown.
             if (e.KeyData == (Keys.F12 | Keys.Shift | Keys.Control))
             {
-                if (tbcFunctions.TabPages.Count == 3)
+                if (tbcFunctions.TabPages.Count == 5)
                 {
                     tbcFunctions.TabPages.Add(tbpSerialNumber);
                 }
-                else if (tbcFunctions.TabPages.Count == 4) tbcFunctions.TabPages.Remove(tbpSerialNumber);
+                else if (tbcFunctions.TabPages.Count == 6) tbcFunctions.TabPages.Remove(tbpSerialNumber);
             }
         }
         private void btnFactoryReset_Click(object sender, EventArgs e)
@@ -293,12 +293,12 @@ namespace UHFA100_Demo
 
         private void button_bcd_Click(object sender, EventArgs e)
         {
-            if (A100.GetBarcodeType() != UHFA100API.BCDType.None)
+            if (A100.GetBarcodeType() != UHFA100API.BarcodeType.NONE)
                 A100.BarcodeRead();
         }
         private void button_encoding_Click(object sender, EventArgs e)
         {
-            if (A100.GetBarcodeType() != UHFA100API.BCDType.None)
+            if (A100.GetBarcodeType() != UHFA100API.BarcodeType.NONE)
                 A100.BarcodeEncoding();
         }
 
@@ -523,7 +523,7 @@ namespace UHFA100_Demo
 
                 // First reads 2 TID words, which are enough for tid_check to pick how many words
                 // this chip's TID holds.
-                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLenth1, ref str_read, ref str_write1);
+                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLenth1, out str_read, out str_write1);
                 if (!result2)
                 {
                     // select error
@@ -535,7 +535,7 @@ namespace UHFA100_Demo
                 wordLenth1 = tid_check(str_write1);
                 // Reads the full TID length picked by tid_check, overwriting str_write1 with the
                 // longer value.
-                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLenth1, ref str_read, ref str_write1);
+                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLenth1, out str_read, out str_write1);
 
                 if (!result2)
                 {
@@ -643,7 +643,7 @@ namespace UHFA100_Demo
             if (e.TabPageIndex.Equals(1))
             {
                 // Chip ID
-                A100.SetInventoryMode(UHFA100API.InventoryMode.TID);
+                A100.SetInventoryMode(UHFA100API.InventoryMode.INVENTORY_WITHMEMORY);
             }
         }
 

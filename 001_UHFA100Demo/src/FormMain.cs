@@ -405,7 +405,7 @@ namespace UHFA100_Demo
             {
                 switch (buttonType)
                 {
-                    case UHFA100Library.ButtonEvent.FN_CLICKED:
+                    case UHFA100Library.ButtonEvent.FN:
                         {
                             // The FN key work runs on its own thread so the UI thread is not
                             // blocked inside this Invoke.
@@ -413,7 +413,7 @@ namespace UHFA100_Demo
                             findThread.Start();
                             break;
                         }
-                    case UHFA100Library.ButtonEvent.READ_CLICKED:
+                    case UHFA100Library.ButtonEvent.READSTART:
                         {
                             label_key_read_click.BackColor = Color.Red;
                             label_key_read_click.ForeColor = Color.White;
@@ -423,7 +423,7 @@ namespace UHFA100_Demo
                             Read_check = true;
                             break;
                         }
-                    case UHFA100Library.ButtonEvent.READ_RELEASED:
+                    case UHFA100Library.ButtonEvent.READSTOP:
                         {
                             label_key_read_click.BackColor = Color.LightGray;
                             label_key_read_click.ForeColor = Color.DarkGray;
@@ -431,7 +431,7 @@ namespace UHFA100_Demo
                             Read_check = false;
                             break;
                         }
-                    case UHFA100Library.ButtonEvent.READ_LONG_CLICK:
+                    case UHFA100Library.ButtonEvent.TAGLISTCLEAR:
                         {
                             // A long press of the read key clears the inventory list and resets
                             // the counter display to five zeros.
@@ -439,7 +439,7 @@ namespace UHFA100_Demo
                             ddc_ivt.DigitText = "00000";
                             break;
                         }
-                    case UHFA100Library.ButtonEvent.CANCEL:
+                    case UHFA100Library.ButtonEvent.SEARCH_LIST_CLEAR:
                         {
 
                             break;
@@ -456,7 +456,7 @@ namespace UHFA100_Demo
             {
                 switch (readType)
                 {
-                    case UHFA100Library.ReadEvent.READ_CLICKED:
+                    case UHFA100Library.ReadEvent.START:
                         {
                             label_key_read_click.BackColor = Color.Red;
                             label_key_read_click.ForeColor = Color.White;
@@ -466,7 +466,7 @@ namespace UHFA100_Demo
                             Read_check = true;
                             break;
                         }
-                    case UHFA100Library.ReadEvent.READ_RELEASED:
+                    case UHFA100Library.ReadEvent.STOP:
                         {
                             label_key_read_click.BackColor = Color.LightGray;
                             label_key_read_click.ForeColor = Color.DarkGray;
@@ -538,7 +538,7 @@ namespace UHFA100_Demo
                 }
 
                 // trigger mode
-                if (A100.GetInventoryMode() == UHFA100Library.UHFA100API.InventoryMode.TRIGGER && devNumber == 1)
+                if (A100.GetTagReportMode() == UHFA100Library.UHFA100API.TagReportMode.TRIGGER && devNumber == 1)
                 {
                 }
             }
@@ -551,13 +551,13 @@ namespace UHFA100_Demo
             {
                 switch (parameterType)
                 {
-                    case UHFA100Library.A100Parameter.BATTERY_RATE:
+                    case UHFA100Library.A100Parameter.BatteryStatus:
                         {
                             label_battery_volt.Text = string.Format("Volts: {0:F3} [V]", A100.GetBatteryVolt());
                             dDC_Battery.DigitText = string.Format("{0:000}", A100.GetBatteryRate());
                             break;
                         }
-                    case UHFA100Library.A100Parameter.BUZZER_VOLUME:
+                    case UHFA100Library.A100Parameter.BuzzerVolume:
                         {
                             switch (A100.GetBuzzerVolume())
                             {
@@ -573,13 +573,13 @@ namespace UHFA100_Demo
                                 case UHFA100Library.UHFA100API.BuzzerVolume.NORMAL:
                                     radioButton_vol_normal.Checked = true;
                                     break;
-                                case UHFA100Library.UHFA100API.BuzzerVolume.VIB:
+                                case UHFA100Library.UHFA100API.BuzzerVolume.VIBRATION:
                                     radioButton_vol_vib.Checked = true;
                                     break;
                             }
                             break;
                         }
-                    case UHFA100Library.A100Parameter.CHARGE_MODE:
+                    case UHFA100Library.A100Parameter.ChargingStatus:
                         {
                             switch (A100.GetChargeMode())
                             {
@@ -596,25 +596,25 @@ namespace UHFA100_Demo
                             textBox_Lowbatt_text.Text = Convert.ToString(A100.GetLowbatt());
                             break;
                         }
-                    case UHFA100Library.A100Parameter.CONTINUOUS:
+                    case UHFA100Library.A100Parameter.ContinuousMode:
                         {
                             if (A100.GetContinuous() == UHFA100Library.UHFA100API.ContinuousMode.SINGLE) radioButton_ac_single.Checked = true;
                             else radioButton_ac_multi.Checked = true;
                             break;
                         }
-                    case UHFA100Library.A100Parameter.FIND_STEP_UNIT:
+                    case UHFA100Library.A100Parameter.FindStepUnit:
                         {
                             int find_step_unit = A100.GetFindStepUnit();
                             textBox_find_unit.Text = find_step_unit.ToString();
                             break;
                         }
-                    case UHFA100Library.A100Parameter.FIND_THRESHOLD:
+                    case UHFA100Library.A100Parameter.FindThreshold:
                         {
                             int find_threshold = A100.GetFindThreshold();
                             textBox_find_threshold.Text = find_threshold.ToString();
                             break;
                         }
-                    case UHFA100Library.A100Parameter.INVENTORY_MODE:
+                    case UHFA100Library.A100Parameter.InventoryMode:
                         {
                             // This assumes the InventoryMode enum values equal their positions in
                             // comboBox_inventory_mode, because the DataSource is filled from
@@ -623,7 +623,7 @@ namespace UHFA100_Demo
                             label_inventory_mode.Text = comboBox_inventory_mode.SelectedValue.ToString();
                             break;
                         }
-                    case UHFA100Library.A100Parameter.RF_POWER:
+                    case UHFA100Library.A100Parameter.RFPower:
                         {
                             int rf_power = A100.GetRFPower();
                             // The RF power value is used directly as a list index, so it must fall
@@ -633,7 +633,7 @@ namespace UHFA100_Demo
                             comboBox_rfpwr.SelectedIndex = rf_power;
                             break;
                         }
-                    case UHFA100Library.A100Parameter.TAG_REPORT_MODE:
+                    case UHFA100Library.A100Parameter.TagReportMode:
                         {
                             switch (A100.GetTagReportMode())
                             {
@@ -646,13 +646,13 @@ namespace UHFA100_Demo
                             }
                             break;
                         }
-                    case UHFA100Library.A100Parameter.VERSION:
+                    case UHFA100Library.A100Parameter.Version:
                         {
                             label_version_hw.Text = A100.GetVersionHW();
                             label_version_fw.Text = A100.GetVersionFW();
                             break;
                         }
-                    case UHFA100Library.A100Parameter.COUNT_TAGLIST:
+                    case UHFA100Library.A100Parameter.TagCount:
                         {
                             int tagListCnt = A100.GetTagCount();
                             int itemListCnt = dsmListView_ivt.Items.Count;
@@ -666,7 +666,7 @@ namespace UHFA100_Demo
 
                             break;
                         }
-                    case UHFA100Library.A100Parameter.POWER_OFF_NORMAL:
+                    case UHFA100Library.A100Parameter.PowerOff:
                         {
                             // Closing runs on a worker thread because CloseThreadFunction calls
                             // Invoke. Calling Invoke here, inside an Invoke delegate that is
@@ -677,49 +677,49 @@ namespace UHFA100_Demo
                             closeThread.Start(true);
                             break;
                         }
-                    case UHFA100Library.A100Parameter.POWER_OFF_ABNORMAL:
+                    case UHFA100Library.A100Parameter.PowerDown:
                         {
                             Thread closeThread = new Thread(CloseThreadFunction);
                             closeThread.Start(false);
                             break;
                         }
-                    case UHFA100Library.A100Parameter.LCD_CONTROL_MODE:
+                    case UHFA100Library.A100Parameter.LCDControlMode:
                         switch (A100.GetLCDControlMode())
                         {
-                            case UHFA100Library.UHFA100API.LCDControlMode.COUNTER:
+                            case UHFA100Library.UHFA100API.LCDControlMode.HOST_COUNT:
                                 radioButton_lcd_host_count.Checked = true;
                                 break;
-                            case UHFA100Library.UHFA100API.LCDControlMode.TEXT:
+                            case UHFA100Library.UHFA100API.LCDControlMode.HOST_TEXT:
                                 radioButton_lcd_host_text.Checked = true;
                                 break;
-                            case UHFA100Library.UHFA100API.LCDControlMode.UHFA100:
+                            case UHFA100Library.UHFA100API.LCDControlMode.A100:
                                 radioButton_lcd_UHFA100.Checked = true;
                                 break;
                         }
                         break;
-                    case UHFA100Library.A100Parameter.INVENTORY_TIMEOUT:
+                    case UHFA100Library.A100Parameter.InventoryTimeout:
                         {
                             int timeout = A100.GetInventoryTimeout();
                             textBox_inventory_timeout.Text = timeout.ToString();
                             break;
                         }
-                    case UHFA100Library.A100Parameter.A100_MODE:
+                    case UHFA100Library.A100Parameter.A100Mode:
                         {
                             switch (A100.GetA100Mode())
                             {
                                 case UHFA100Library.UHFA100API.A100Mode.RFID:
                                     rdbRFID.Checked = true;
                                     break;
-                                case UHFA100Library.UHFA100API.A100Mode.BARCODE:
+                                case UHFA100Library.UHFA100API.A100Mode.BCD:
                                     rdbBCD.Checked = true;
                                     break;
-                                case UHFA100Library.UHFA100API.A100Mode.ENCODING:
+                                case UHFA100Library.UHFA100API.A100Mode.ENC:
                                     rdbENC.Checked = true;
                                     break;
                             }
                             break;
                         }
-                    case UHFA100Library.A100Parameter.BARCODE_TYPE:
+                    case UHFA100Library.A100Parameter.BarcodeType:
                         {
                             switch (A100.GetBarcodeType())
                             {
@@ -740,7 +740,7 @@ namespace UHFA100_Demo
                             }
                             break;
                         }
-                    case UHFA100Library.A100Parameter.DEVICE_SN:
+                    case UHFA100Library.A100Parameter.SerialNumber:
                         {
                             // GetSerialNumber is expected to be a ';'-separated string, and only
                             // its first field is shown in the header and passed to
@@ -751,22 +751,19 @@ namespace UHFA100_Demo
                                 "Serial Communication",
                                 A100.GetDeviceName(),
                                 serialNumber[0]);
-                            // The handler is already on the UI thread, so this nested Invoke just
-                            // runs synchronously.
-                            textBox_sn_result.Invoke((EventHandler)delegate
-                            {
-                                textBox_sn_result.Text = A100.GetSerialNumber();
-                            });
+                            // The handler is already on the UI thread, and the serial number page
+                            // may be hidden (no handle to Invoke on), so the text is set directly.
+                            textBox_sn_result.Text = A100.GetSerialNumber();
                             RFPowerListChange(serialNumber[0]);
                             break;
                         }
-                    case UHFA100Library.A100Parameter.BUTTON_ENABLE:
+                    case UHFA100Library.A100Parameter.MenuEnable:
                         {
                             if (A100.GetMenuEnable()) radioButton_menu_enable.Checked = true;
                             else radioButton_menu_disable.Checked = true;
                             break;
                         }
-                    case UHFA100Library.A100Parameter.DEVICE_NAME:
+                    case UHFA100Library.A100Parameter.DeviceName:
                         {
                             string[] serialNumber = A100.GetSerialNumber().Split(';');
                             outlookPanelEx_serial.HeaderText = string.Format(
@@ -777,7 +774,7 @@ namespace UHFA100_Demo
                             maskedTextBox_BT_Device_Name.Text = A100.GetDeviceName();
                             break;
                         }
-                    case UHFA100Library.A100Parameter.WRITE_POWER:
+                    case UHFA100Library.A100Parameter.WritePower:
                         {
                             int write_pwr = A100.GetWritePower();
                             try
@@ -791,11 +788,7 @@ namespace UHFA100_Demo
                             }
                             break;
                         }
-                    case UHFA100Library.A100Parameter.DEVICE_DATE:
-                        {
-                            break;
-                        }
-                    case UHFA100Library.A100Parameter.LANGUAGE:
+                    case UHFA100Library.A100Parameter.Language:
                         {
                             int language = (int) A100.GetLanguage();
                             // This assumes the Language enum values equal their positions in the
@@ -803,22 +796,7 @@ namespace UHFA100_Demo
                             comboBox_Language_list.SelectedIndex = (int)A100.GetLanguage();
                             break;
                         }
-                    case UHFA100Library.A100Parameter.LOCK:
-                        {
-
-                            break;
-                        }
-                    case UHFA100Library.A100Parameter.TRIGGER:
-                        {
-
-                            break;
-                        }
-                    case UHFA100Library.A100Parameter.KILL:
-                        {
-
-                            break;
-                        }
-                    case UHFA100Library.A100Parameter.READ_SPEED:
+                    case UHFA100Library.A100Parameter.ReadSpeed:
                         // This assumes the GetSpeed values match the item order in
                         // comboBox_Read_Speed.
                         comboBox_Read_Speed.SelectedIndex = (int)A100.GetSpeed();
