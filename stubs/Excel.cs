@@ -34,7 +34,8 @@ namespace Microsoft.Office.Interop.Excel
                     while (reader.Read())
                     {
                         object[] row = new object[reader.FieldCount];
-                        reader.GetValues(row);
+                        for (int i = 0; i < row.Length; i++)
+                            row[i] = reader.GetValue(i);
                         sheet.rows.Add(row);
                     }
                     book.Worksheets.sheets.Add(sheet);

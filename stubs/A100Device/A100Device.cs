@@ -180,7 +180,7 @@ namespace A100Device
                     else if (key == "q") Settings["q"] = a[2];
                     else if (key == "d") Console.WriteLine("Carrier " + (a[2] == "1" ? "on" : "off"));
                     else if (key == "v") { Reset(); Console.WriteLine("Factory reset"); }
-                    else if ("bcsp5uki06014z8497ae".Contains(key) && key.Length == 1) Send(">" + key + " " + (Settings[key] = rest));
+                    else if ("bcsp5ukio6014z897ae".Contains(key) && key.Length == 1) Send(">" + key + " " + (Settings[key] = rest));
                     else Send(">E00003");
                     break;
                 case ">y":
