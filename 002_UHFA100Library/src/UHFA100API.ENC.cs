@@ -87,7 +87,7 @@ namespace UHFA100Library
 
             SendPacketSync("<y v");
 
-            while (!response_received)
+            while (true)
             {
                 Thread.Sleep(1);
                 if (last_rx_packet.Contains(">E") ||
@@ -174,7 +174,7 @@ namespace UHFA100Library
 
             SendPacketSync("<y b");
 
-            while (!response_received)
+            while (true)
             {
                 Thread.Sleep(1);
                 if (last_rx_packet.Contains(">E") ||
@@ -291,7 +291,7 @@ namespace UHFA100Library
 
             SendPacket("<y s");
 
-            while (!response_received)
+            while (true)
             {
                 Thread.Sleep(1);
                 if (last_rx_packet.Contains(">E") ||
@@ -410,7 +410,7 @@ namespace UHFA100Library
 
             SendPacket("<y c");
 
-            while (!response_received)
+            while (true)
             {
                 Thread.Sleep(1);
                 if (last_rx_packet.Contains(">E") ||
@@ -520,7 +520,7 @@ namespace UHFA100Library
 
             SendPacket("<y z");
 
-            while (!response_received)
+            while (true)
             {
                 Thread.Sleep(1);
                 if (last_rx_packet.Contains(">E") ||
@@ -609,7 +609,7 @@ namespace UHFA100Library
 
             SendPacket(string.Format("<y m {0:D2}",index));
 
-            while (!response_received)
+            while (true)
             {
                 Thread.Sleep(1);
                 if (last_rx_packet.Contains(">E") ||

@@ -1852,7 +1852,6 @@ namespace UHFA100Library
                             Console.WriteLine("RXD: {0}", line);
                             Log(string.Format("RXD: {0}", line));
                         }
-                        response_received = true;
                         // this takes care of incoming RXD which is device data
                         if (line.StartsWith(">") || line.StartsWith("<"))
                         {
@@ -1864,6 +1863,8 @@ namespace UHFA100Library
                                     parseRXD(line);
                             }
                         }
+                        // Set after the line is stored, so a loop that stops on it finds the line.
+                        response_received = true;
                         sec_no_rx = 0;
                     }
                 }
