@@ -173,15 +173,16 @@ namespace Tests
                 app.Click("button_inventory_start");
                 Assert.True(App.Until(() => app.Rows(2).Length == 3));
                 app.Click("button_inventory_stop");
+                Assert.True(App.Until(() => app.Text("labelProgress") == "Stand-by"));
                 app.Click("btnExport");
                 app.FileDialog(txt);
                 Assert.Equal(": Complete file created.", app.Message());
-                Assert.Equal("00001\t" + Epc1 + "\t" + app.Rows(3)[0], File.ReadAllLines(txt)[0]);
+                Assert.Equal(Epc1 + "\t" + app.Rows(4)[0] + "\t-110", File.ReadAllLines(txt)[0]);
                 app.Click("btnExport");
                 app.FileDialog(csv, 1);
                 app.Message();
                 Assert.Equal(3, File.ReadAllLines(csv).Length);
-                Assert.StartsWith("=\"00001\",=\"" + Epc1 + "\",", File.ReadAllLines(csv)[0]);
+                Assert.Equal("=\"" + Epc1 + "\",=\"" + app.Rows(4)[0] + "\",-110", File.ReadAllLines(csv)[0]);
             }
         }
 

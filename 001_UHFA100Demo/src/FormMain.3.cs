@@ -51,9 +51,9 @@ namespace UHFA100_Demo
 
                     foreach (ListViewItem item in dsmListView_ivt.Items)
                     {
-                        string epc = item.SubItems[0].Text;
-                        string count = item.SubItems[2].Text;
-                        string rssi = item.SubItems[3].Text;
+                        string epc = item.SubItems[2].Text;
+                        string count = item.SubItems[4].Text;
+                        string rssi = item.SubItems[5].Text;
 
                         // FilterIndex is 1-based, so 1 is the tab-delimited text choice and
                         // anything else writes CSV.

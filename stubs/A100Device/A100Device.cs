@@ -282,19 +282,17 @@ namespace A100Device
         {
             int mode = int.Parse(Settings["m"]);
             foreach (Tag tag in Field.Where(Matches).ToList())
-            lock (Field)
-            {
-                if (!running) return;
-                string epc = tag.Epc;
-                if (mode == 0) Send(">R" + epc + (tag.Rssi != null ? "," + tag.Rssi : ""));
-                else if (mode == 1) Send(">R" + epc + "M" + (window != null ? tag.Words(window[0], window[1], window[2]) : tag.Words(2, 0, 6)));
-                else
+                lock (Field)
                 {
-                    foreach (string[] t in Targets.Where(t => mode == 4 ? epc.StartsWith(t[1]) : epc == t[1]))
-                        Send(">g" + int.Parse(t[0]) + "," + epc);
+                    if (!running) return;
+                    string epc = tag.Epc;
+                    if (mode == 0) Send(">R" + epc + (tag.Rssi != null ? "," + tag.Rssi : ""));
+                    else if (mode == 1) Send(">R" + epc + "M" + (window != null ? tag.Words(window[0], window[1], window[2]) : tag.Words(2, 0, 6)));
+                    else
+                        foreach (string[] t in Targets.Where(t => mode == 4 ? epc.StartsWith(t[1]) : epc == t[1]))
+                            Send(">g" + int.Parse(t[0]) + "," + epc);
+                    if (!TagList.Contains(epc)) TagList.Add(epc);
                 }
-                if (!TagList.Contains(epc)) TagList.Add(epc);
-            }
         }
 
         public static void Main(string[] args)
