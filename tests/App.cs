@@ -117,6 +117,9 @@ namespace Tests
             Assert.True(Until(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm")) != null));
             object dialog = form.GetType().GetField("owner", Any).GetValue(form);
             Func<string, object> field = name => typeof(FileDialog).GetField(name, Any).GetValue(dialog);
+            // Mono lists the folder on a worker thread; closing the dialog under it can crash the runtime.
+            object vfs = field("vfs");
+            Until(() => { Thread worker = (Thread)vfs.GetType().GetField("worker", Any).GetValue(vfs); return worker == null || !worker.IsAlive; });
             form.Invoke((Action)(() =>
             {
                 ((ComboBox)field("fileTypeComboBox")).SelectedIndex = type;

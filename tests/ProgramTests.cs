@@ -191,17 +191,18 @@ namespace Tests
         {
             using (App app = new App())
             {
+                app.Select("comboBox_inventory_mode", 1);
+                app.Select("comboBox_search_bank", 2);
+                app.Click("button_find_param_set");
+                Assert.True(app.Received(">x m 1 02 02 06"));
+                // Mode 1 leaves the label to the reader's answer.
+                Assert.True(App.Until(() => app.Text("label_inventory_mode") == "INVENTORY_WITHMEMORY"));
                 app.Select("comboBox_inventory_mode", 2);
                 app.Set("textBox_find_unit", "5");
                 app.Set("textBox_find_threshold", "-50");
                 app.Click("button_find_param_set");
                 Assert.True(App.Until(() => app.Device.Settings["u"] == "5" && app.Device.Settings["k"] == "-50" && app.Device.Settings["m"] == "2"));
                 Assert.Equal("SEARCH_SINGLE", app.Text("label_inventory_mode"));
-                app.Select("comboBox_inventory_mode", 1);
-                app.Select("comboBox_search_bank", 2);
-                app.Click("button_find_param_set");
-                Assert.True(app.Received(">x m 1 02 02 06"));
-                Assert.True(App.Until(() => app.Text("label_inventory_mode") == "INVENTORY_WITHMEMORY"));
             }
         }
 
