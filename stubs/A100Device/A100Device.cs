@@ -47,6 +47,7 @@ namespace A100Device
         public readonly List<string> Barcodes = new List<string>();
         public readonly List<string> TagList = new List<string>();
         public readonly List<string[]> Targets = new List<string[]>();
+        public string Q;   // Q of the air protocol, kept apart: a ">q" line means power off to the host
         readonly Dictionary<string, string> enc = new Dictionary<string, string>();
         readonly List<string> received = new List<string>();
         int[] filter;          // bank, offset, count of the select filter
@@ -177,7 +178,7 @@ namespace A100Device
                     }
                     else if (key == "t") { if (!TagList.Contains(a[2])) TagList.Add(a[2]); Send(">E00000"); }
                     else if (key == "x") Console.WriteLine(a[2] == "0" ? "LCD count: " + a[3] : "LCD line " + a[2] + ": " + (a.Length > 3 ? cmd.Substring(7) : ""));
-                    else if (key == "q") Settings["q"] = a[2];
+                    else if (key == "q") Q = a[2];
                     else if (key == "d") Console.WriteLine("Carrier " + (a[2] == "1" ? "on" : "off"));
                     else if (key == "v") { Reset(); Console.WriteLine("Factory reset"); }
                     else if ("bcsp5ukio6014z897ae".Contains(key) && key.Length == 1) Send(">" + key + " " + (Settings[key] = rest));
