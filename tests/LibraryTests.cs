@@ -326,6 +326,21 @@ namespace Tests
         }
 
         [Fact]
+        public void RefusedEncArgumentLeavesEventsOn()
+        {
+            using (Reader r = new Reader())
+            {
+                Assert.False(r.Api.SetENC_version("123"));
+                r.Api.ReportDeviceName();
+                Assert.True(r.Saw("P DeviceName"));
+                lock (r.Events) r.Events.Clear();
+                Assert.False(r.Api.SetENC_color(1, 3, "00"));
+                r.Api.ReportDeviceName();
+                Assert.True(r.Saw("P DeviceName"));
+            }
+        }
+
+        [Fact]
         public void BatteryRateIsEstimatedFromVolts()
         {
             using (Reader r = new Reader())

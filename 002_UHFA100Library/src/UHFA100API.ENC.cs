@@ -27,9 +27,6 @@ namespace UHFA100Library
         /// <returns>success of set command</returns>
         public bool SetENC_version(string version)
         {
-            last_rx_packet = string.Empty;
-            request_send = true;
-            response_received = false;
             int timeout = 0;
             string response = string.Empty;
             int length = 0;
@@ -45,6 +42,9 @@ namespace UHFA100Library
             {
                 return false;
             }
+            last_rx_packet = string.Empty;
+            request_send = true;
+            response_received = false;
 
             SendPacketSync(string.Format("<x v {0:X02}", version));
 
@@ -362,12 +362,11 @@ namespace UHFA100Library
         public bool SetENC_color(int offset, int length, string mask)
         {
             int timeout = 0;
+            if (mask.Length != 3) return false;
             last_rx_packet = string.Empty;
             request_send = true;
             response_received = false;
             string response = string.Empty;
-
-            if (mask.Length != 3) return false;
 
              SendPacketSync(string.Format("<x c {0:D2} {1:D2} {2}", offset, length, mask));
 
