@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -224,6 +225,8 @@ namespace Tests
                 Assert.Equal("XY0", r.Api.GetENC_brand());
                 Assert.True(r.Api.SetENC_style(1, 12, "0011"));
                 Assert.Equal("001100000000", r.Api.GetENC_style().mask);
+                Assert.True(r.Api.SetENC_style(1, 12, "00111000000001"));
+                Assert.Equal("001110000000", r.Api.GetENC_style().mask);
                 Assert.True(r.Api.SetENC_color(14, 3, "110"));
                 Assert.Equal(14, r.Api.GetENC_color().offset);
                 Assert.True(r.Api.SetENC_size(18, 2));
@@ -321,7 +324,11 @@ namespace Tests
                 {
                     Assert.False(r.Api.SelectTargetSync(API.MemoryBank.EPC, 2, 6, Reader.Epc1));
                     Assert.Null(r.Api.GetENC_version());
+                    Assert.Equal(API.ContinuousMode.CONTINUOUS, r.Api.GetContinuousSync());
                 }
+                // Lines after the silent wait are parsed again.
+                r.Device.Send(">b 1");
+                Assert.True(r.Saw("P TagReportMode"));
             }
         }
 
@@ -352,6 +359,18 @@ namespace Tests
                 r.Device.Send(">v 3.80,77");
                 Assert.True(Reader.Until(() => r.Api.GetBatteryRate() == 77 && r.Api.GetBatteryVolt() == 3.8));
             }
+            // The reader's volts carry a dot whatever the culture of the receiving thread.
+            CultureInfo culture = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (Reader r = new Reader())
+                {
+                    r.Device.Send(">v 3.70");
+                    Assert.True(Reader.Until(() => r.Api.GetBatteryRate() == 50 && r.Api.GetBatteryVolt() == 3.7));
+                }
+            }
+            finally { CultureInfo.DefaultThreadCurrentCulture = culture; }
         }
 
         [Fact]

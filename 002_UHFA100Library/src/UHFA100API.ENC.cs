@@ -245,7 +245,7 @@ namespace UHFA100Library
             string response = string.Empty;
 
             string str_mask = "000000000000000000";// default 
-            if (mask.Length > length) str_mask = mask.Substring(0,16);
+            if (mask.Length > length) str_mask = mask.Substring(0,length);
             else if (mask.Length < length) 
                 str_mask = mask.PadRight(length, '0');
             else  str_mask = mask;

@@ -14,6 +14,7 @@ namespace UHFA100Library
         /// </summary>
         private bool request_send = false;
         private string last_rx_packet = string.Empty;
+        private static readonly object log_lock = new object();
 
         /// <summary>
         /// Milliseconds are appended after a colon, for example "2024-01-02 03:04:05:006".
@@ -26,8 +27,8 @@ namespace UHFA100Library
 
         /// <summary>
         /// Appends one timestamped line to a per-day file under Logs next to the executable, only
-        /// while LogWrite is on. Called from the receive and timer threads without locking, and any
-        /// I/O error is swallowed.
+        /// while LogWrite is on. Called from the receive and timer threads, one line at a time under
+        /// log_lock, and any I/O error is swallowed.
         /// </summary>
         private void Log(string str)
         {
@@ -37,6 +38,7 @@ namespace UHFA100Library
             DirectoryInfo di = new DirectoryInfo(dir);
             FileInfo fi = new FileInfo(file_name);
 
+            lock (log_lock)
             try
             {
                 // Checked after the paths are built, so path work is done even when logging is

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -385,8 +386,7 @@ namespace UHFA100Library
 
                     if (response.Contains(">"))
                     {
-                        // If the handshake fails the port is left open without a handler, and
-                        // IsOpen still reports false.
+                        // If the handshake fails the port is closed again, and IsOpen reports false.
                         port.DataReceived += new SerialDataReceivedEventHandler(port_DataReceived);
                         connection_online = result = true;
                         // Mono's SerialPort never raises DataReceived, so the port is polled while connected.
@@ -394,6 +394,7 @@ namespace UHFA100Library
                             new Thread(() => { while (port.IsOpen && connection_online) { port_DataReceived(port, null); Thread.Sleep(10); } }) { IsBackground = true }.Start();
                         timer_one_sec.Start();
                     }
+                    else port.Close();
                 }
            }
             catch { throw; }
@@ -472,6 +473,7 @@ namespace UHFA100Library
         /// </summary>
         public bool SendPacketSync(string tx_packet)
         {
+            if (!port.IsOpen) return false;
             port.DiscardInBuffer();
             return SendPacket(tx_packet);
         }
@@ -563,8 +565,8 @@ namespace UHFA100Library
             // never told.
             if (mode == _ContinuousMode)
                 return;
-            SendPacket(string.Format(">x c {0}", (int)mode));
-            _ContinuousMode = mode;
+            if (SendPacket(string.Format(">x c {0}", (int)mode)))
+                _ContinuousMode = mode;
         }
 
         /// <summary>
@@ -598,10 +600,10 @@ namespace UHFA100Library
                     break;
                 }
             }
+            request_send = false;
+            if (last_rx_packet.Length < 2) return _ContinuousMode; // no reply within the wait
             string func = last_rx_packet.Substring(1, 1).ToUpper();
             string body = last_rx_packet.Substring(2).ToUpper().Trim();
-
-            request_send = false;
 
             // Throws FormatException when the body is not a number, for example when the line that
             // arrived was for another command.
@@ -622,8 +624,8 @@ namespace UHFA100Library
         {
             if (mode == _TagReportMode)
                 return;
-            SendPacket(string.Format(">x b {0}", (int)mode));
-            _TagReportMode = mode;
+            if (SendPacket(string.Format(">x b {0}", (int)mode)))
+                _TagReportMode = mode;
         }
 
         /// <summary>
@@ -1088,9 +1090,9 @@ namespace UHFA100Library
         {
             if (_InventoryMode == mode)
                 return;
-            // The cache is updated before sending, so a failed send still leaves it changed.
-            _InventoryMode = mode;
-            SendPacket(string.Format(">x m {0}", (int)mode));
+            // The cache is updated only when the command was sent.
+            if (SendPacket(string.Format(">x m {0}", (int)mode)))
+                _InventoryMode = mode;
         }
 
         /// <summary>
@@ -1198,8 +1200,8 @@ namespace UHFA100Library
         {
             if (_InventoryTimeout == timeout)
                 return;
-            _InventoryTimeout = timeout;
-            SendPacket(string.Format(">x i {0}", timeout));
+            if (SendPacket(string.Format(">x i {0}", timeout)))
+                _InventoryTimeout = timeout;
         }
 
         public int GetInventoryTimeout()
@@ -1251,8 +1253,8 @@ namespace UHFA100Library
         {
             if (_Flag == flag)
                 return;
-            _Flag = flag;
-            SendPacket(string.Format(">x 0 {0}", (int)flag));
+            if (SendPacket(string.Format(">x 0 {0}", (int)flag)))
+                _Flag = flag;
         }
 
         public A100Mode GetA100Mode()
@@ -1278,8 +1280,8 @@ namespace UHFA100Library
         {
             if (_LCDControlMode == mode)
                 return;
-            _LCDControlMode = mode;
-            SendPacket(string.Format(">x o {0}", (int)mode));
+            if (SendPacket(string.Format(">x o {0}", (int)mode)))
+                _LCDControlMode = mode;
         }
 
         public LCDControlMode GetLCDControlMode()
@@ -2062,21 +2064,20 @@ namespace UHFA100Library
                         if (!cmd_body.Contains(","))
                         {
                             // The rate is estimated linearly from 3.35 V at 0 %, adding one
-                            // percent per 7 mV, and capped at 100 from 4.1 V. For example 3.70 V
-                            // gives (0.35 / 0.007) = 50 %. Below 3.35 V the result is negative,
-                            // and between 4.05 V and 4.1 V it exceeds 100.
-                            _Battery_volt = double.Parse(cmd_body);
+                            // percent per 7 mV, and kept between 0 and 100. For example 3.70 V
+                            // gives (0.35 / 0.007) = 50 %.
+                            _Battery_volt = double.Parse(cmd_body, CultureInfo.InvariantCulture);
                             if (_Battery_volt >= 4.1d)
                                 _Battery_rate = 100;
                             else
-                                _Battery_rate = (int)((_Battery_volt - 3.35d) / 0.007d);
+                                _Battery_rate = Math.Max(0, Math.Min(100, (int)((_Battery_volt - 3.35d) / 0.007d)));
                         }
                         else
                         {
                             // When the reader sends "volt,rate", its own rate is used instead of
                             // the estimate.
                             string[] items_b = Regex.Split(cmd_body, ",");
-                            _Battery_volt = double.Parse(items_b[0]);
+                            _Battery_volt = double.Parse(items_b[0], CultureInfo.InvariantCulture);
                             _Battery_rate = int.Parse(items_b[1]);
                         }
                         NotifyParameter(A100Parameter.BatteryStatus);
