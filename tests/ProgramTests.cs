@@ -101,6 +101,9 @@ namespace Tests
                 Assert.Equal("-110", app.Rows(5)[0]);
                 Assert.Equal("0.200", app.Rows(6)[0]);
                 Assert.Equal("USER1234", app.Rows(3)[2]);
+                // A tag seen again without an 'R' part keeps its ASCII.
+                Assert.True(App.Until(() => app.Rows(4)[2] != "1"));
+                Assert.Equal("USER1234", app.Rows(3)[2]);
                 Assert.Equal("00003", app.Ui(() => app.Get<Owf.Controls.DigitalDisplayControl>("ddc_ivt").DigitText));
                 Assert.True(app.Ui(() => app.Get<Button>("btnExport").Enabled));
                 app.Click("button_inventory_stop");
@@ -478,6 +481,7 @@ namespace Tests
                 Assert.Equal("Error: Data length is not equal to Block count", write("2", "1234", "button_memWrite"));
                 Assert.Equal("Error: Input datas need Hex-code checking.", write("1", "12G4", "button_memWrite"));
                 Assert.Equal("Error: word length is 0", write("0", "", "button_selectTarget"));
+                Assert.Equal("Error: offset or length is not valid", write("", "", "button_memRead"));
                 app.Set("textBox_accesspwd_rw", "1234");
                 app.Click("Accesspwdset");
                 Assert.Equal("Error: Data length is not equal to Block count", app.Text("rTB_error"));
@@ -514,6 +518,9 @@ namespace Tests
                 app.Raise("textBox_Lowbatt_text", "OnKeyPress", digit);
                 Assert.True(letter.Handled);
                 Assert.False(digit.Handled);
+                app.Set("textBox_Lowbatt_text", ".");
+                app.Click("button_Lowbatt_send");
+                Assert.Equal("Error: Invalid Parameters inserted", app.Message());
             }
         }
     }

@@ -427,7 +427,7 @@ namespace UHFA100_Demo
                 if (found_item != null)
                 {
                     found_item.SubItems[4].Text = Convert.ToString(Convert.ToInt32(found_item.SubItems[4].Text) + 1);  // 디턱을 1 증가
-                    found_item.SubItems[3].Text = Convert.ToString(raw_data[1]); 
+                    if (rssi == true) found_item.SubItems[3].Text = Convert.ToString(raw_data[1]);
 
                 }
                 else  // 새 디턱
@@ -587,13 +587,13 @@ namespace UHFA100_Demo
         }
 
         /// <summary>
-        /// Reads items_uid instead of args, so a second barcode scan that replaces items_uid before
-        /// this thread runs makes it search the newer rows. Column 1 must parse as Int16 and is
-        /// sent plus one as the search index; column 2 is the UID.
+        /// Searches the rows handed in as args, so a second barcode scan that replaces items_uid
+        /// before this thread runs does not change them. Column 1 must parse as Int16 and is sent
+        /// plus one as the search index; column 2 is the UID.
         /// </summary>
         public void Barcode_serch(Object args)
         {
-            DataRow[] obj = items_uid;
+            DataRow[] obj = (DataRow[])args;
             A100.ClearSearchTargetList();
 
             // UHF Library Setting //
@@ -807,11 +807,22 @@ namespace UHFA100_Demo
         private void button_memRead_Click(object sender, EventArgs e)
         {
             MemoryBank memBank = (MemoryBank)Enum.Parse(typeof(MemoryBank), comboBox_bank.SelectedItem.ToString());
-            int offset = int.Parse(textBox_BlockOffset.Text.Trim());
-            int length = int.Parse(textBox_BlockCount.Text.Trim());
+            int offset = 0;
+            int length = 0;
 
             rTB_error.Clear();
             rTB_read.Clear();
+
+            try
+            {
+                offset = int.Parse(textBox_BlockOffset.Text.Trim());
+                length = int.Parse(textBox_BlockCount.Text.Trim());
+            }
+            catch
+            {
+                Utils.AddText(rTB_error, Color.Red, "Error: offset or length is not valid");
+                return;
+            }
 
             A100.MemoryRead(memBank, offset, length);
         }

@@ -26,10 +26,8 @@ namespace UHFA100_Demo
         {
             try
             {
-                // Int16.Parse rejects anything above 32767 or below -32768, and the empty catch
-                // swallows that, so the button does nothing; the check against 65000 can never
-                // fail after it.
-                int timeout = Int16.Parse(textBox_inventory_timeout.Text);
+                // Non-numeric text is swallowed by the empty catch, so the button does nothing.
+                int timeout = int.Parse(textBox_inventory_timeout.Text);
                 if (timeout < 65000)
                     A100.SetInventoryTimeout(timeout);
             }
@@ -504,9 +502,9 @@ namespace UHFA100_Demo
                 }
 
                 String s = Utils.ByteToString(data_write).Trim().Replace(" ", "");
-                // The match length comes from the old EPC, unlike the new EPC length checked
-                // above.
-                wordLength = now_epc.Length / 4;
+                // The match length comes from the old EPC without its gaps, unlike the new EPC
+                // length checked above.
+                wordLength = str_write.Length / 4;
 
 
                 bool result1, result2;
@@ -701,9 +699,13 @@ namespace UHFA100_Demo
 
         private void button_Lowbatt_send_Click(object sender, EventArgs e)
         {
-            // int.Parse throws on empty or non-numeric text; the key filter still lets through '-'
-            // and '.', which fail here.
-            int lowbat = int.Parse(textBox_Lowbatt_text.Text);
+            // The key filter still lets through '-' and '.', so the text may not be a number.
+            int lowbat;
+            if (!int.TryParse(textBox_Lowbatt_text.Text, out lowbat))
+            {
+                MessageBox.Show("Invalid Parameters inserted", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             A100.SetLowbatt(lowbat);
         }
