@@ -29,14 +29,14 @@ namespace UHFA100Library
         {
             int timeout = 0;
             string response = string.Empty;
-            int length = 0;
+            int value = 0;
 
             // check length
             if (version.Length != 2) return false;
             // check range
             try
             {
-                length = int.Parse(version, System.Globalization.NumberStyles.HexNumber);
+                value = int.Parse(version, System.Globalization.NumberStyles.HexNumber);
             }
             catch
             {
@@ -630,9 +630,9 @@ namespace UHFA100Library
 
                 int style_map_index = int.Parse(items[0]);
                 string HEX = items[1];
-                string brand = items[2];
+                string BCD_value = items[2];
 
-                enc_map = new ENCMapInformation(style_map_index, HEX, brand);
+                enc_map = new ENCMapInformation(style_map_index, HEX, BCD_value);
             }
             else return null; // protocol error
 

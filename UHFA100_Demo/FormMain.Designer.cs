@@ -970,7 +970,7 @@ namespace UHFA100_Demo
             this.tbcFunctions.SelectedIndex = 0;
             this.tbcFunctions.Size = new System.Drawing.Size(425, 755);
             this.tbcFunctions.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbcFunctions_KeyDown);
-            this.tbcFunctions.Selected += new System.Windows.Forms.TabControlEventHandler(this.test);
+            this.tbcFunctions.Selected += new System.Windows.Forms.TabControlEventHandler(this.tbcFunctions_Selected);
             // 
             // tabPage1
             // 
@@ -1534,7 +1534,7 @@ namespace UHFA100_Demo
             button_7words.Size = new System.Drawing.Size(80, 26);
             button_7words.Text = "7 Words";
             button_7words.UseVisualStyleBackColor = true;
-            button_7words.Click += new System.EventHandler(this.button1_Click);
+            button_7words.Click += new System.EventHandler(this.button_7words_Click);
             // 
             // button_31words
             // 
@@ -1543,7 +1543,7 @@ namespace UHFA100_Demo
             button_31words.Size = new System.Drawing.Size(80, 26);
             button_31words.Text = "31 Words";
             button_31words.UseVisualStyleBackColor = true;
-            button_31words.Click += new System.EventHandler(this.button2_Click);
+            button_31words.Click += new System.EventHandler(this.button_31words_Click);
             // 
             // label16
             // 
@@ -1890,7 +1890,7 @@ namespace UHFA100_Demo
             this.textBox_Lowbatt_text.Location = new System.Drawing.Point(52, 20);
             this.textBox_Lowbatt_text.Name = "textBox_Lowbatt_text";
             this.textBox_Lowbatt_text.Size = new System.Drawing.Size(60, 20);
-            this.textBox_Lowbatt_text.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.button_Lowbatt_KeyPress);
+            this.textBox_Lowbatt_text.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_Lowbatt_text_KeyPress);
             // 
             // button_Lowbatt_send
             // 
@@ -1939,7 +1939,7 @@ namespace UHFA100_Demo
             this.button1.Size = new System.Drawing.Size(50, 24);
             this.button1.Text = "Set";
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // button2
             // 
@@ -1948,7 +1948,7 @@ namespace UHFA100_Demo
             this.button2.Size = new System.Drawing.Size(50, 24);
             this.button2.Text = "Get";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click_1);
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // button_cw_on
             // 
@@ -2054,8 +2054,8 @@ namespace UHFA100_Demo
             this.Name = "FormMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "UHFA100 Demo";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
+            this.Load += new System.EventHandler(this.FormMain_Load);
             this.outlookPanelEx_serial.ResumeLayout(false);
             this.groupBox_serial.ResumeLayout(false);
             this.oPE_Status.ResumeLayout(false);

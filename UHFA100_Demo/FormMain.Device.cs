@@ -106,7 +106,7 @@ namespace UHFA100_Demo
                 A100.BluetoothFactoryReset();
             }     
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void button_7words_Click(object sender, EventArgs e)
         {
             // 28 hex digits fill 7 words of 4 digits each, matching the block count of 7 set
             // below.
@@ -118,7 +118,7 @@ namespace UHFA100_Demo
             Utils.AddText(rTB_write, Color.Blue, data);
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void button_31words_Click(object sender, EventArgs e)
         {
             string data = "F000";
             // "F000" plus 30 four-digit numbers gives 31 words, for example "F00000010002...0030",
@@ -460,7 +460,7 @@ namespace UHFA100_Demo
             int startAddress, startAddress1;
             int wordLength = 0;
             int startAddress2;
-            int wordLenth1 = 2;
+            int wordLength1 = 2;
             string str_read = null;
             // With no open reader the method returns without any message.
             if (A100.IsOpen == true)
@@ -469,7 +469,7 @@ namespace UHFA100_Demo
                 string str_write1 = string.Empty;
                 wordLength = 0;
                 startAddress1 = 0;
-                wordLenth1 = 2;
+                wordLength1 = 2;
                 // The EPC match starts at word 2, after the CRC word and the PC word, so the old
                 // EPC is matched without its header.
                 startAddress = 2;
@@ -521,7 +521,7 @@ namespace UHFA100_Demo
 
                 // First reads 2 TID words, which are enough for tid_check to pick how many words
                 // this chip's TID holds.
-                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLenth1, out str_read, out str_write1);
+                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLength1, out str_read, out str_write1);
                 if (!result2)
                 {
                     // select error
@@ -530,10 +530,10 @@ namespace UHFA100_Demo
                 }
                 Thread.Sleep(100);
 
-                wordLenth1 = tid_check(str_write1);
+                wordLength1 = tid_check(str_write1);
                 // Reads the full TID length picked by tid_check, overwriting str_write1 with the
                 // longer value.
-                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLenth1, out str_read, out str_write1);
+                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLength1, out str_read, out str_write1);
 
                 if (!result2)
                 {
@@ -544,12 +544,12 @@ namespace UHFA100_Demo
 
                 Utils.AddText(richTextBox_TID, Color.Black, str_write1);
 
-                byte[] kkk = Utils.StringToByteArray(str_write1);
+                byte[] data_tid = Utils.StringToByteArray(str_write1);
 
-                s = Utils.ByteToString(kkk).Trim().Replace(" ", "");
+                s = Utils.ByteToString(data_tid).Trim().Replace(" ", "");
                 // Selecting by full TID binds the write to this one chip even if other tags carry
                 // the same old EPC.
-                result1 = A100.SelectTargetSync(UHFA100API.MemoryBank.TID, startAddress1, wordLenth1, s);
+                result1 = A100.SelectTargetSync(UHFA100API.MemoryBank.TID, startAddress1, wordLength1, s);
 
                 if (!result1)
                 {
@@ -634,7 +634,7 @@ namespace UHFA100_Demo
             A100.setLanguage(language);
         }
 
-        private void test(object sender, TabControlEventArgs e)
+        private void tbcFunctions_Selected(object sender, TabControlEventArgs e)
         {
             // Switching to the second tab puts the reader into TID inventory mode; it is not reset
             // when leaving that tab.
@@ -715,7 +715,7 @@ namespace UHFA100_Demo
             A100.Reportlowbatt();
         }
 
-        private void button_Lowbatt_KeyPress(object sender,System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox_Lowbatt_text_KeyPress(object sender,System.Windows.Forms.KeyPressEventArgs e)
         {
             // Character 8 is Backspace, so editing keys keep working while letters are blocked.
             if (!Char.IsDigit(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != '-' && e.KeyChar != '.')
@@ -724,12 +724,12 @@ namespace UHFA100_Demo
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             A100.SetReadSpeed(comboBox_Read_Speed.SelectedIndex);
         }
 
-        private void button2_Click_1(object sender, EventArgs e)
+        private void button2_Click(object sender, EventArgs e)
         {
             A100.GetReadSpeed();
         }

@@ -70,24 +70,24 @@ namespace UHFA100_Demo
 
                 #region Tag UID를 전송
 
-                // key is cleared under the lock before the UID is sent, so an acknowledgement that
-                // comes back quickly is not lost between the send and the wait.
+                // ack_received is cleared under the lock before the UID is sent, so an acknowledgement
+                // that comes back quickly is not lost between the send and the wait.
                 lock (locker)
                 {
-                    key = false;                        // 설정 값
+                    ack_received = false;                       // 설정 값
                 }
 
                 A100.TagListAdd(uid);                // 입력 목록을 전송  
 
-                // Spins until another handler sets key back to true, so each UID is sent only
-                // after the previous one is acknowledged. If no acknowledgement arrives, this loop
-                // never ends and blocks the calling thread.
+                // Spins until another handler sets ack_received back to true, so each UID is sent
+                // only after the previous one is acknowledged. If no acknowledgement arrives, this
+                // loop never ends and blocks the calling thread.
                 while (true)
                 {
                     Thread.Sleep(0);
                     lock (locker)
                     {
-                        if (key == true) break;
+                        if (ack_received == true) break;
                     }
                 }
 
@@ -403,17 +403,17 @@ namespace UHFA100_Demo
             ListViewItem found_item = null;
             string[] raw_data = new String[2];
 
-            string[] UNICODE = UID.Split('R');
-            if (UNICODE.Length == 1)
+            string[] uid_parts = UID.Split('R');
+            if (uid_parts.Length == 1)
             {
-                raw_data[0] = UNICODE[0];
+                raw_data[0] = uid_parts[0];
                 raw_data[1] = "";
                 rssi = false;
             }
             else
             {
-                raw_data[0] = UNICODE[0];
-                raw_data[1] = UNICODE[1];
+                raw_data[0] = uid_parts[0];
+                raw_data[1] = uid_parts[1];
                 rssi = true;
             }
 
@@ -518,10 +518,10 @@ namespace UHFA100_Demo
                         items_uid = dataTableUid.Select(string.Format("BARCODE = '{0}'", UID.Replace("'", "''")));
                         if (items_uid.Length != 0)
                         {
-                            // The search is started on a new thread because Barcode_serch calls
+                            // The search is started on a new thread because Barcode_search calls
                             // reader APIs and Invoke. Calling Invoke on the UI thread while this
                             // delegate runs there would otherwise wait on itself.
-                            Thread t = new Thread(Barcode_serch);
+                            Thread t = new Thread(Barcode_search);
                             t.Start(items_uid);
                         }
                     }
@@ -591,7 +591,7 @@ namespace UHFA100_Demo
         /// before this thread runs does not change them. Column 1 must parse as Int16 and is sent
         /// plus one as the search index; column 2 is the UID.
         /// </summary>
-        public void Barcode_serch(Object args)
+        public void Barcode_search(Object args)
         {
             DataRow[] obj = (DataRow[])args;
             A100.ClearSearchTargetList();

@@ -350,11 +350,11 @@ namespace UHFA100_Demo
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormMain_Load(object sender, EventArgs e)
         {
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (A100 != null)
             {
@@ -365,7 +365,7 @@ namespace UHFA100_Demo
             Read_count_Thread.Abort();
         }
 
-        private bool key = false;
+        private bool ack_received = false;
         private bool rssi = false;
 
 
@@ -374,7 +374,7 @@ namespace UHFA100_Demo
             // The flag is set under locker on the library's callback thread.
             lock (locker)
             {
-                key = true;
+                ack_received = true;
             }
 
             // Invoke blocks the notifying thread until the UI thread has updated both error boxes.

@@ -42,7 +42,7 @@ namespace UHFA100_Demo
                     DataRow drow;
                     string com = "";
                     object capObj = item.GetPropertyValue("Caption");
-                    object ppnDeviceObj = item.GetPropertyValue("PNPDeviceID");                    
+                    object pnpDeviceObj = item.GetPropertyValue("PNPDeviceID");                    
                     string caption = "";
 
                     try
@@ -77,16 +77,16 @@ namespace UHFA100_Demo
                     }
 
                     // Devices whose PNPDeviceID contains "&000000000000" are left out of the list.
-                    if (ppnDeviceObj.ToString().Contains("&000000000000"))
+                    if (pnpDeviceObj.ToString().Contains("&000000000000"))
                     {
                         continue;
                     }
 
-                    if (ppnDeviceObj.ToString().StartsWith("BTHENUM"))
+                    if (pnpDeviceObj.ToString().StartsWith("BTHENUM"))
                     {
                         // Takes the fifth '&'-separated field of the Bluetooth PNPDeviceID and
                         // characters 6 to 11 of it; a shorter ID throws here, outside any try.
-                        Bt_addr = "UHFA100-" + ppnDeviceObj.ToString().Split('&')[4].Substring(6, 6);
+                        Bt_addr = "UHFA100-" + pnpDeviceObj.ToString().Split('&')[4].Substring(6, 6);
                     }
                     else
                     {
@@ -97,7 +97,7 @@ namespace UHFA100_Demo
                     {
                         if (capObj.ToString().Contains("COM"))
                         {
-                            WinConsole.WriteLine("PNPDeviceID: {0} ", ppnDeviceObj.ToString());
+                            WinConsole.WriteLine("PNPDeviceID: {0} ", pnpDeviceObj.ToString());
                             WinConsole.WriteLine("Caption: {0} ", capObj.ToString());
                             WinConsole.WriteLine("COM Port: {0} ", com);
                             WinConsole.WriteLine("BT Addr:  {0} ", Bt_addr);
@@ -271,13 +271,13 @@ namespace UHFA100_Demo
         /// </summary>
         public static string ByteToString(byte[] ids)
         {
-            string tmep = string.Empty;
+            string result = string.Empty;
 			try
 			{
-                foreach (byte tid in ids)
-                    tmep += string.Format("{0:X02} ", tid);
+                foreach (byte id in ids)
+                    result += string.Format("{0:X02} ", id);
                 
-                    return tmep.Trim();
+                    return result.Trim();
 
             }
 			catch
