@@ -499,9 +499,8 @@ namespace UHFA100Library
                 return true;
 
             }
-            catch (TimeoutException tex)
+            catch (TimeoutException)
             {
-                var err = tex.Message;
                 return false;
             }
             catch (Exception ex)
@@ -602,7 +601,6 @@ namespace UHFA100Library
             }
             request_send = false;
             if (last_rx_packet.Length < 2) return _ContinuousMode; // no reply within the wait
-            string func = last_rx_packet.Substring(1, 1).ToUpper();
             string body = last_rx_packet.Substring(2).ToUpper().Trim();
 
             // Throws FormatException when the body is not a number, for example when the line that
@@ -1416,7 +1414,7 @@ namespace UHFA100Library
         {
             if (epclength.Equals("MAX"))
             {
-                SendPacket(string.Format(">t 00000"));
+                SendPacket(">t 00000");
             }
             else
             {
@@ -1804,7 +1802,6 @@ namespace UHFA100Library
                 data = string.Empty;
                 return false; // time out error
             }
-            string body = response.Substring(2).ToUpper().Trim();
             if (response.Contains(">E"))
             {
                 uid = string.Empty;
@@ -2173,7 +2170,7 @@ namespace UHFA100Library
                         NotifyParameter(A100Parameter.A100Mode);
                         break;
                     case "7":
-                        _FlashLock = (cmd_body.Equals("1")) ? true : false;
+                        _FlashLock = cmd_body.Equals("1");
                         NotifyParameter(A100Parameter.FlashLock);
                         break;
                     case "8":

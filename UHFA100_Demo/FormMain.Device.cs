@@ -336,8 +336,7 @@ namespace UHFA100_Demo
                                     Type.Missing,Type.Missing, Type.Missing, Type.Missing);
                     Microsoft.Office.Interop.Excel.Worksheet ws = (Microsoft.Office.Interop.Excel.Worksheet)wb.Worksheets.get_Item(1);
 
-                    Excel.Range range;
-                    range = (Excel.Range)ws.Columns[2,Type.Missing]; // [column 2]
+                    Excel.Range range = (Excel.Range)ws.Columns[2,Type.Missing]; // [column 2]
                     // Jumps down from the top of column B to the last filled cell before the first
                     // blank, so rows after a gap are not imported.
                     Excel.Range max = range.get_End(Excel.XlDirection.xlDown);  //row max
@@ -572,7 +571,7 @@ namespace UHFA100_Demo
                     // "4000".
                     len1 = len1 & 0x3F;
                     len1 = len1 << 3;
-                    head_data = (System.Convert.ToString(len1, 16).PadLeft(2, '0')) + "00";
+                    head_data = System.Convert.ToString(len1, 16).PadLeft(2, '0') + "00";
                 }
 
 
@@ -651,9 +650,7 @@ namespace UHFA100_Demo
 
         private void button_Bluetooth_Send_Click(object sender, EventArgs e)
         {
-            string name = string.Empty;
-            name = maskedTextBox_BT_Device_Name.Text;
-            A100.SetDeviceName(name);
+            A100.SetDeviceName(maskedTextBox_BT_Device_Name.Text);
         }
         private void button_Bluetooth_Get_Click(object sender, EventArgs e)
         {
@@ -672,16 +669,13 @@ namespace UHFA100_Demo
 
             // The command byte goes in the low byte of one word, written as 4 hex digits; for
             // example 0x1A becomes "001A".
-            int wbuf = 0x0000 | command;
+            string data = string.Format("{0:X4}", command);
 
-            string kpw = string.Empty;
-            kpw = string.Format("{0:X4}", wbuf);
-
-            // Tries the USER word 2 write up to 5 times and stops at the first success; returns
-            // false if all 5 fail.
-            for (cnt = 0; cnt < 5; cnt++)
+            // Tries the USER word 2 write up to MAX_RETRY_COUNT (5) times and stops at the first
+            // success; returns false if all of them fail.
+            for (cnt = 0; cnt < MAX_RETRY_COUNT; cnt++)
             {
-                result = A100.MemoryWriteSync(UHFA100API.MemoryBank.USER, 2, 1, kpw);
+                result = A100.MemoryWriteSync(UHFA100API.MemoryBank.USER, 2, 1, data);
                 if (result == true) { break; }
             }
 

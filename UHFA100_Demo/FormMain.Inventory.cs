@@ -180,15 +180,12 @@ namespace UHFA100_Demo
                 Utils.AddText(rTB_read, Color.Gray, "UID: ");
                 Utils.AddText(rTB_read, Color.Blue, string.Format("{0}", m[0]));
 
-                // count, offset and length are computed but not used for output; int.Parse still
-                // throws if either text box is not a number.
+                // offset and length are not used for output; int.Parse still throws if either
+                // text box is not a number.
                 if (m[1].Length > 0)
                 {
-                    int count = m[1].Length / 2;
                     int offset = int.Parse(textBox_BlockOffset.Text.Trim());
-                    int length = 0;
-
-                    length = int.Parse(textBox_BlockCount.Text.Trim());
+                    int length = int.Parse(textBox_BlockCount.Text.Trim());
 
                     Utils.AddText(rTB_read, FontStyle.Regular, Color.Gray, "\r\nDATA: ");
                     Utils.AddText(rTB_read, Color.OrangeRed, m[1]);
@@ -213,11 +210,8 @@ namespace UHFA100_Demo
 
                 if (m[1].Length > 0)
                 {
-                    int count = m[1].Length / 2;
                     int offset = int.Parse(textBox_BlockOffset.Text.Trim());
-                    int length = 0;
-
-                    length = int.Parse(textBox_BlockCount.Text.Trim());
+                    int length = int.Parse(textBox_BlockCount.Text.Trim());
 
                     Utils.AddText(rTB_read, FontStyle.Regular, Color.Gray, "\r\nDATA: ");
                     Utils.AddText(rTB_read, Color.OrangeRed, m[1]);
@@ -427,7 +421,7 @@ namespace UHFA100_Demo
                 if (found_item != null)
                 {
                     found_item.SubItems[4].Text = Convert.ToString(Convert.ToInt32(found_item.SubItems[4].Text) + 1);  // 디턱을 1 증가
-                    if (rssi == true) found_item.SubItems[3].Text = Convert.ToString(raw_data[1]);
+                    if (rssi == true) found_item.SubItems[3].Text = raw_data[1];
 
                 }
                 else  // 새 디턱
@@ -605,14 +599,12 @@ namespace UHFA100_Demo
 
                 A100.AddSearchTargetUID(count, uid);
             }
-            // Mode 3 is cast directly to InventoryMode, so it depends on the enum's numeric order.
-            int mod = 3;  // Access MODE
-            A100.SetInventoryMode((InventoryMode)mod);
+            A100.SetInventoryMode(InventoryMode.SEARCH_MULTI);  // Access MODE
             label_inventory_mode
                 .Invoke(new EventHandler(delegate
                 {
                     // SelectedValue shows whatever the combo box currently selects, which need not
-                    // be mode 3.
+                    // be SEARCH_MULTI.
                     label_inventory_mode.Text = comboBox_inventory_mode.SelectedValue.ToString();
                 }));
 
@@ -984,7 +976,7 @@ namespace UHFA100_Demo
             Int16 unit = 0;
             Int32 offset = 0;
             Int32 length = 0;
-            int mode = comboBox_inventory_mode.SelectedIndex;
+            InventoryMode mode = (InventoryMode)comboBox_inventory_mode.SelectedIndex;
             MemoryBank bank = (MemoryBank)Enum.Parse(typeof(MemoryBank), comboBox_search_bank.SelectedItem.ToString());
 
             bool isError = false;
@@ -1005,18 +997,19 @@ namespace UHFA100_Demo
             {
 
 
-                // Mode 1 uses the bank, offset and length as a select filter and ignores the step
-                // unit and threshold; the other modes set step and threshold and ignore the bank
-                // window. All four fields must parse, even the ones that are not used.
-                if (mode == 1) // Access를 위한 EPC Select Mode
+                // INVENTORY_WITHMEMORY uses the bank, offset and length as a select filter and
+                // ignores the step unit and threshold; the other modes set step and threshold and
+                // ignore the bank window. All four fields must parse, even the ones that are not
+                // used.
+                if (mode == InventoryMode.INVENTORY_WITHMEMORY) // Access를 위한 EPC Select Mode
                 {
-                    A100.SetInventoryMode((InventoryMode)mode, bank, offset, length);
+                    A100.SetInventoryMode(mode, bank, offset, length);
                 }
                 else
                 {
                     A100.SetFindStepUnit(unit);
                     A100.SetFindThreshold(threshold);
-                    A100.SetInventoryMode((InventoryMode)mode);
+                    A100.SetInventoryMode(mode);
                     label_inventory_mode.Text = comboBox_inventory_mode.SelectedValue.ToString(); // inventory mode list select 
 
                 }

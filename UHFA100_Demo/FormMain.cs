@@ -313,10 +313,6 @@ namespace UHFA100_Demo
             comboBox_inventory_mode.DataSource = Enum.GetValues(typeof(UHFA100Library.UHFA100API.InventoryMode));
             comboBox_Read_Speed.SelectedIndex = 1;
 
-            String[] item = { "96", "128", "192", "256", "288", "384", "512" };
-            String[] item2 = { "MAX",
-                                        "1024", "2048", "4096", "8192" };
-
             comboBox_Language_list.DataSource = Enum.GetValues(typeof(UHFA100Library.UHFA100API.Language));
             comboBox_Language_list.SelectedIndex = 0;
             // This starts the polling thread before dataTableUid has its columns and before any
@@ -790,9 +786,8 @@ namespace UHFA100_Demo
                         }
                     case UHFA100Library.A100Parameter.Language:
                         {
-                            int language = (int) A100.GetLanguage();
                             // This assumes the Language enum values equal their positions in the
-                            // list. The local variable language is not used.
+                            // list.
                             comboBox_Language_list.SelectedIndex = (int)A100.GetLanguage();
                             break;
                         }
@@ -818,7 +813,7 @@ namespace UHFA100_Demo
                 comboBox_rfpwr.SelectedIndexChanged -= comboBox_rfpwr_SelectedIndexChanged;
                 // Substring(2, 2) throws when sn has fewer than four characters. HW_type is not
                 // used after this line.
-                string HW_type = sn.Substring(2, 2).ToString();
+                string HW_type = sn.Substring(2, 2);
                 Utils.GetPowerStandardList(comboBox_rfpwr);
                 
                 comboBox_rfpwr.SelectedIndexChanged += comboBox_rfpwr_SelectedIndexChanged;

@@ -50,7 +50,6 @@ namespace UHFA100_Demo
                         if (capObj != null)
                         {
                             caption = capObj.ToString();
-                            com = string.Empty;
                         }
                     }
                     catch
@@ -186,8 +185,7 @@ namespace UHFA100_Demo
 
         public static void AddText(RichTextBox rBox, System.Drawing.Color color, string text)
         {
-            FontStyle style = FontStyle.Regular;
-            AddText(rBox, style, color, text);
+            AddText(rBox, FontStyle.Regular, color, text);
         }
 
 
@@ -244,7 +242,6 @@ namespace UHFA100_Demo
 
         public static string StringSubGap(string Origin)
         {
-            int Next = 0;
             int pos = 0;
             string strResult;
             string strTemp;
@@ -257,7 +254,6 @@ namespace UHFA100_Demo
             {
                 pos = strResult.IndexOf(" ");
                 strTemp = strResult.Substring(0, pos);
-                Next = pos + 1;
                
                 strTemp = strTemp + strResult.Substring(pos + 1, strResult.Length - pos - 1);
                 strResult = strTemp;
@@ -321,8 +317,7 @@ namespace UHFA100_Demo
                 charData[i] = Convert.ToChar(value);
             }
 
-            string stringValue = new string(charData);
-            return stringValue;
+            return new string(charData);
         }
 
         public static byte[] HexStringToBinary(string hexstring)
