@@ -465,7 +465,7 @@ namespace UHFA100_Demo
             if (A100.IsOpen == true)
             {
                 
-                string str_write1 = string.Empty;
+                string str_tid = string.Empty;
                 wordLength = 0;
                 startAddress1 = 0;
                 wordLength1 = 2;
@@ -520,7 +520,7 @@ namespace UHFA100_Demo
 
                 // First reads 2 TID words, which are enough for tid_check to pick how many words
                 // this chip's TID holds.
-                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLength1, out str_read, out str_write1);
+                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLength1, out str_read, out str_tid);
                 if (!result2)
                 {
                     // select error
@@ -529,10 +529,10 @@ namespace UHFA100_Demo
                 }
                 Thread.Sleep(100);
 
-                wordLength1 = tid_check(str_write1);
-                // Reads the full TID length picked by tid_check, overwriting str_write1 with the
+                wordLength1 = tid_check(str_tid);
+                // Reads the full TID length picked by tid_check, overwriting str_tid with the
                 // longer value.
-                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLength1, out str_read, out str_write1);
+                result2 = A100.MemoryReadSync(UHFA100API.MemoryBank.TID, startAddress1, wordLength1, out str_read, out str_tid);
 
                 if (!result2)
                 {
@@ -541,9 +541,9 @@ namespace UHFA100_Demo
                     return;
                 }
 
-                Utils.AddText(richTextBox_TID, Color.Black, str_write1);
+                Utils.AddText(richTextBox_TID, Color.Black, str_tid);
 
-                byte[] data_tid = Utils.StringToByteArray(str_write1);
+                byte[] data_tid = Utils.StringToByteArray(str_tid);
 
                 s = Utils.ByteToString(data_tid).Trim().Replace(" ", "");
                 // Selecting by full TID binds the write to this one chip even if other tags carry

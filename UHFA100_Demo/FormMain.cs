@@ -225,7 +225,7 @@ namespace UHFA100_Demo
         public const int LEDON = 0x0008;
         public const int LEDOFF = 0x0004;
         public const int TEMPCAL = 0x0002;
-        public const int EXCUTE = 0x0001;
+        public const int EXECUTE = 0x0001;
 
         [DllImport("user32.dll")]
         public static extern int SendMessage(int hWnd, uint Msg, int wParam, int lParam);
