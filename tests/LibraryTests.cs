@@ -57,7 +57,7 @@ namespace Tests
 
     public class LibraryTests
     {
-        [Fact] // L1
+        [Fact]
         public void ConnectionOpenAndClose()
         {
             using (Reader r = new Reader())
@@ -70,7 +70,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L2
+        [Fact]
         public void SettingIsSentAndItsAnswerParsed()
         {
             using (Reader r = new Reader())
@@ -86,7 +86,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L3
+        [Fact]
         public void SynchronousSettings()
         {
             using (Reader r = new Reader())
@@ -99,7 +99,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L4
+        [Fact]
         public void InventoryAndTagList()
         {
             using (Reader r = new Reader())
@@ -125,7 +125,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L5
+        [Fact]
         public void SearchTargetsAreFound()
         {
             using (Reader r = new Reader())
@@ -142,7 +142,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L6
+        [Fact]
         public void MemoryAccess()
         {
             using (Reader r = new Reader())
@@ -165,7 +165,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L7
+        [Fact]
         public void BarcodeRead()
         {
             using (Reader r = new Reader())
@@ -178,7 +178,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L8
+        [Fact]
         public void ReaderControls()
         {
             using (Reader r = new Reader())
@@ -200,7 +200,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L9
+        [Fact]
         public void TemperatureData()
         {
             using (Reader r = new Reader())
@@ -214,7 +214,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L10
+        [Fact]
         public void EncSettingsRoundTrip()
         {
             using (Reader r = new Reader())
@@ -240,7 +240,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L11
+        [Fact]
         public void ReaderEvents()
         {
             using (Reader r = new Reader())
@@ -252,7 +252,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L12
+        [Fact]
         public void LogWriteAppendsTimestampedLines()
         {
             string log = Path.Combine(Application.StartupPath, "Logs", "Log" + DateTime.Today.ToString("yyyyMMdd") + ".log");
@@ -268,7 +268,7 @@ namespace Tests
             Assert.Contains(lines, l => l.EndsWith("] : RXD: >z UHFA100"));
         }
 
-        [Fact] // L13
+        [Fact]
         public void OnLineCheckPollsThenReportsPowerDown()
         {
             using (Reader r = new Reader())
@@ -281,7 +281,7 @@ namespace Tests
             }
         }
 
-        [Fact] // L14
+        [Fact]
         public void ProductNumberLists()
         {
             using (Form form = new Form())

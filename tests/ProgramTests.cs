@@ -10,7 +10,7 @@ namespace Tests
     {
         const string Epc1 = Reader.Epc1, Epc2 = Reader.Epc2;
 
-        [Fact] // P1
+        [Fact]
         public void StartListsPortAndRestoresSavedSettings()
         {
             using (App app = new App(false))
@@ -28,7 +28,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P2
+        [Fact]
         public void OpenFillsStatusAndCloseEnds()
         {
             using (App app = new App())
@@ -58,7 +58,7 @@ namespace Tests
                 Assert.False(app.A100.IsOpen);
             }
         }
-        [Fact] // P3
+        [Fact]
         public void RawDataSwitchesTheLogFile()
         {
             string log = Path.Combine(Application.StartupPath, "Logs", "Log" + DateTime.Today.ToString("yyyyMMdd") + ".log");
@@ -74,7 +74,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P4
+        [Fact]
         public void OnLineCheckReportsAQuietReader()
         {
             using (App app = new App())
@@ -90,7 +90,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P5
+        [Fact]
         public void InventoryStartStopClearAndMode()
         {
             using (App app = new App())
@@ -120,7 +120,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P6
+        [Fact]
         public void StatusControlsSendTheirSettings()
         {
             using (App app = new App())
@@ -141,7 +141,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P7
+        [Fact]
         public void BarcodeButtonsReadBarcodes()
         {
             using (App app = new App())
@@ -154,7 +154,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P8
+        [Fact]
         public void BeepAndVibration()
         {
             using (App app = new App())
@@ -165,7 +165,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P9
+        [Fact]
         public void ExportWritesTabAndCommaFiles()
         {
             string txt = Path.GetFullPath("export.txt"), csv = Path.GetFullPath("export.csv");
@@ -189,7 +189,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P10
+        [Fact]
         public void SearchParametersSetTheInventoryMode()
         {
             using (App app = new App())
@@ -209,7 +209,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P11
+        [Fact]
         public void TargetListIsSearchedAndFoundTargetsLeaveIt()
         {
             string xlsx = Path.GetFullPath("targets.xlsx");
@@ -249,7 +249,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P12
+        [Fact]
         public void MemoryPageReadsWritesSelectsAndLocks()
         {
             using (App app = new App())
@@ -285,7 +285,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P13
+        [Fact]
         public void LcdModeCountAndText()
         {
             using (App app = new App())
@@ -304,7 +304,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P14
+        [Fact]
         public void ChipIdPageChangesATagsEpc()
         {
             using (App app = new App())
@@ -327,7 +327,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P15
+        [Fact]
         public void SettingPage()
         {
             using (App app = new App())
@@ -360,7 +360,7 @@ namespace Tests
                 Assert.True(App.Until(() => app.Device.Settings["1"] == "0"));
             }
         }
-        [Fact] // P16
+        [Fact]
         public void HiddenSerialNumberPage()
         {
             using (App app = new App())
@@ -376,7 +376,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P17
+        [Fact]
         public void ReaderEventsShowOnScreen()
         {
             using (App app = new App())
@@ -408,7 +408,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P18
+        [Fact]
         public void VendorLinksStartTheUrlHandler()
         {
             using (App app = new App(false))
@@ -430,7 +430,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P19
+        [Fact]
         public void SetCommandWritesUserWordTwo()
         {
             using (App app = new App())
@@ -440,7 +440,7 @@ namespace Tests
             }
         }
 
-        [Fact] // P20
+        [Fact]
         public void ClosingEndsConnectionAndPolling()
         {
             App app = new App();
