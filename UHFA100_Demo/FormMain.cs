@@ -517,7 +517,7 @@ namespace UHFA100_Demo
                 // Convert.ToUInt32 limits the number to the 32-bit range even though it is stored
                 // in a ulong.
                 ulong devNumber = Convert.ToUInt32(splitData[0]);
-                string Number = splitData[1];
+                string uid = splitData[1];
 
                 // A device number of 0 adds nothing to the list. The 99999 branch and every other
                 // nonzero value both call UpdateUID the same way.
@@ -526,11 +526,11 @@ namespace UHFA100_Demo
                 }
                 else if (devNumber == 99999)
                 {
-                    UpdateUID(Number, devNumber);
+                    UpdateUID(uid, devNumber);
                 }
                 else
                 {
-                    UpdateUID(Number, devNumber);
+                    UpdateUID(uid, devNumber);
                 }
 
                 // trigger mode
