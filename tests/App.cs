@@ -140,7 +140,8 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
+            // A message box that is still closing has no handle left, and nothing to close.
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.IsHandleCreated).ToList())
                 f.Invoke((Action)f.Close);
             Form.Invoke((Action)Form.Close);
             ui.Join(10000);
