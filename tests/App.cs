@@ -106,7 +106,9 @@ namespace Tests
             Assert.True(Until(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, ms));
             string text = box.Text + ": " + box.GetType().GetField("msgbox_text", Any).GetValue(box);
             box.Invoke((Action)(() => box.DialogResult = answer));
-            Until(() => !Application.OpenForms.Cast<Form>().Contains(box));
+            // Mono takes the box out of OpenForms at once, but runs its modal loop until the handle is
+            // gone; a Close that comes inside that loop would never end the form's own loop.
+            Until(() => !box.IsHandleCreated);
             return text;
         }
 
@@ -126,6 +128,7 @@ namespace Tests
                 ((ComboBox)field("fileNameComboBox")).Text = path;
                 ((Button)field("openSaveButton")).PerformClick();
             }));
+            Until(() => !form.IsHandleCreated);
         }
 
         public static bool Until(Func<bool> condition, int ms = 5000)
