@@ -143,7 +143,7 @@ namespace Tests
 
         public void Dispose()
         {
-            // A message box that is still closing has no handle left, and nothing to close.
+            // A form whose handle is already gone has nothing left to close, and Invoke on it throws.
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.IsHandleCreated).ToList())
                 f.Invoke((Action)f.Close);
             Form.Invoke((Action)Form.Close);
